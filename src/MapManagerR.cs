@@ -13,10 +13,10 @@ public class MapManagerR
 	public ArrayList maps = new ArrayList();
 	public MapR curUnlockMap;
 
-	private int curMapIndex1 = 3;
+	private int curMapIndexValue = 3;
 	public int curMapIndex{
-		get{return curMapIndex1;}
-		set{curMapIndex1 = value;}
+		get{return curMapIndexValue;}
+		set{curMapIndexValue = value;}
 	}
 
 	public bool[] posPlayerAtUpMap1 = new bool[]{true,true,true,true,false,false,false,false,true,true,true,false,false,false,false,true,false,false,false,false};
