@@ -117,7 +117,7 @@ public class MapManagerR
 		GameObject[] tempObjects = GameObject.FindGameObjectsWithTag ("MAP");
 		foreach(GameObject o in tempObjects){
 			// Unity destroys at the end of the frame, so tagged objects still exist until then.
-			Object.Destroy(o.gameObject);
+			Object.Destroy(o);
 		}
 	}
 

@@ -27,10 +27,6 @@ namespace UnityEngine
 			scene.Add (this);
 		}
 
-		public GameObject gameObject {
-			get { return this; }
-		}
-
 		// Runs the new script's Awake, as Unity does when a scene loads.
 		public T AddComponent<T> () where T : MonoBehaviour, new()
 		{
